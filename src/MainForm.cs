@@ -460,7 +460,7 @@ namespace ToDoBox {
 		/// <returns></returns>
 		private string GetToDoFileName() {
 			string f = "";
-			f += string.Format("ToDo_{0}{1}{2}.txt",
+			f += string.Format("ToDo_{0}{1:00}{2:00}.txt",
 								   _cal.GetYear(_date),
 								   _cal.GetMonth(_date),
 								   _cal.GetDayOfMonth(_date));

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sgry.Azuki.WinForms;
+
+namespace ToDoBox.Tests
+{
+	/// <summary>
+	/// Drives MainForm as the program joins it, with ApplicationData in a fresh folder.
+	/// </summary>
+	public abstract class Harness : IDisposable
+	{
+		protected readonly string Home;
+		MainForm _form;
+
+		protected Harness()
+		{
+			Home = Path.Combine(Path.GetTempPath(), "todobox-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Home);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Home);
+		}
+
+		protected MainForm Form
+		{
+			get { return _form ?? (_form = new MainForm()); }
+		}
+
+		protected AzukiControl Editor
+		{
+			get { return Get<AzukiControl>(Form, "azukiControl"); }
+		}
+
+		protected string Trunk
+		{
+			get { return Util.GetAppTrunktDir(); }
+		}
+
+		protected string PrefFile
+		{
+			get { return Util.GetAppSettingDir() + "/Pref.xml"; }
+		}
+
+		protected static string DayFile(DateTime day)
+		{
+			return string.Format("ToDo_{0:yyyyMMdd}.txt", day);
+		}
+
+		protected static string TitleOf(DateTime day)
+		{
+			return string.Format("{0}/{1}/{2} [{3}] - ToDo Box", day.Year, day.Month, day.Day, day.DayOfWeek);
+		}
+
+		protected static T Get<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType) {
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		protected static object Call(object owner, string name, params object[] args)
+		{
+			Type type = owner as Type ?? owner.GetType();
+			MethodInfo method = type.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+				.First(m => m.Name == name && m.GetParameters().Length == args.Length
+					&& m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
+			return method.Invoke(owner is Type ? null : owner, args);
+		}
+
+		protected static void Click(object owner, string item)
+		{
+			Get<ToolStripItem>(owner, item).PerformClick();
+		}
+
+		/// <summary>
+		/// Types text at the caret of the editor, as the keyboard would.
+		/// </summary>
+		protected void Type(string text)
+		{
+			Editor.SelectedText = text;
+		}
+
+		/// <summary>
+		/// Runs action; each dialog it opens is handed to the next answer in turn, which closes it.
+		/// Returns how many dialogs were answered.
+		/// </summary>
+		protected static int Answering(Action action, params Action<Form>[] answers)
+		{
+			int answered = 0;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate {
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				if (dialog != null && answered < answers.Length)
+					answers[answered++](dialog);
+			};
+			timer.Start();
+			try {
+				action();
+			}
+			finally {
+				timer.Dispose();
+			}
+			return answered;
+		}
+
+		protected static Action<Form> Answer(DialogResult result)
+		{
+			return dialog => dialog.DialogResult = result;
+		}
+
+		public virtual void Dispose()
+		{
+			if (_form != null) {
+				Get<Sgry.Azuki.Document>(_form, "_DAD_ActiveDocument").IsDirty = false;
+				_form.Dispose();
+			}
+			Directory.Delete(Home, true);
+		}
+	}
+}
