@@ -234,9 +234,9 @@ namespace ToDoBox {
         /// </summary>
         private static string AnalyzeEolCode( Document doc )
             {
-            for ( int i = 0; i < doc.Length - 1; i++ ) {
+            for ( int i = 0; i < doc.Length; i++ ) {
                 if ( doc[ i ] == '\r' ) {
-                    if ( doc[ i + 1 ] == '\n' ) {
+                    if ( i + 1 < doc.Length && doc[ i + 1 ] == '\n' ) {
                         return "\r\n";
                         }
                     else {
