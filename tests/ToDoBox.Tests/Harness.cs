@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -85,17 +86,19 @@ namespace ToDoBox.Tests
 		}
 
 		/// <summary>
-		/// Runs action; each dialog it opens is handed to the next answer in turn, which closes it.
+		/// Runs action; each dialog it opens gets the next answer, and Cancel once they are used up.
 		/// Returns how many dialogs were answered.
 		/// </summary>
 		protected static int Answering(Action action, params Action<Form>[] answers)
 		{
-			int answered = 0;
+			List<Form> seen = new List<Form>();
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate {
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-				if (dialog != null && answered < answers.Length)
-					answers[answered++](dialog);
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !seen.Contains(f));
+				if (dialog != null) {
+					seen.Add(dialog);
+					dialog.BeginInvoke(seen.Count <= answers.Length ? answers[seen.Count - 1] : Answer(DialogResult.Cancel), dialog);
+				}
 			};
 			timer.Start();
 			try {
@@ -104,7 +107,7 @@ namespace ToDoBox.Tests
 			finally {
 				timer.Dispose();
 			}
-			return answered;
+			return seen.Count;
 		}
 
 		protected static Action<Form> Answer(DialogResult result)
