@@ -117,8 +117,10 @@ namespace ToDoBox.Tests
 
 		public virtual void Dispose()
 		{
-			if (_form != null) {
-				Get<Sgry.Azuki.Document>(_form, "_DAD_ActiveDocument").IsDirty = false;
+			if (_form != null && !_form.IsDisposed) {
+				Get<PrefBean>(_form, "_pref").UseTaskTray = false;
+				_form.ActiveDocument.IsDirty = false;
+				_form.Close();
 				_form.Dispose();
 			}
 			Directory.Delete(Home, true);
