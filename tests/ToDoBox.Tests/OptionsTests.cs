@@ -39,6 +39,7 @@ namespace ToDoBox.Tests
 			Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), browsed);
 			Assert.Equal(Util.GetAppTrunktDir(), defaulted);
 			Assert.Equal(before, File.ReadAllText(PrefFile));
+			Assert.False(Get<PrefBean>(Form, "_pref").UseTaskTray);
 
 			Assert.Equal(2, Answering(() => Click(Form, "optionTsmi"), dialog => {
 				Get<TextBox>(dialog, "saveDirTextBox").Text = folder;
