@@ -65,11 +65,10 @@ namespace ToDoBox.Tests
 
 		protected static object Call(object owner, string name, params object[] args)
 		{
-			Type type = owner as Type ?? owner.GetType();
-			MethodInfo method = type.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+			MethodInfo method = owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
 				.First(m => m.Name == name && m.GetParameters().Length == args.Length
-					&& m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
-			return method.Invoke(owner is Type ? null : owner, args);
+					&& m.GetParameters().Zip(args, (p, a) => p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
+			return method.Invoke(owner, args);
 		}
 
 		protected static void Click(object owner, string item)
@@ -115,7 +114,7 @@ namespace ToDoBox.Tests
 			return dialog => dialog.DialogResult = result;
 		}
 
-		public virtual void Dispose()
+		public void Dispose()
 		{
 			if (_form != null && !_form.IsDisposed) {
 				Get<PrefBean>(_form, "_pref").UseTaskTray = false;

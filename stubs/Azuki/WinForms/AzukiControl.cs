@@ -13,6 +13,7 @@ namespace Sgry.Azuki.WinForms
 		public AzukiControl()
 		{
 			Multiline = true;
+			MaxLength = int.MaxValue;
 			AcceptsTab = true;
 			WordWrap = false;
 			ScrollBars = ScrollBars.Both;
