@@ -65,22 +65,29 @@ namespace Sgry.Azuki
 
 		public void Undo()
 		{
-			if (!CanUndo)
-				return;
-			Edit edit = _undo[_undo.Count - 1];
-			_undo.RemoveAt(_undo.Count - 1);
-			_redo.Add(edit);
-			Apply(edit.Begin, edit.NewText.Length, edit.OldText);
+			Edit edit = Move(_undo, _redo);
+			if (edit != null)
+				Apply(edit.Begin, edit.NewText.Length, edit.OldText);
 		}
 
 		public void Redo()
 		{
-			if (!CanRedo)
-				return;
-			Edit edit = _redo[_redo.Count - 1];
-			_redo.RemoveAt(_redo.Count - 1);
-			_undo.Add(edit);
-			Apply(edit.Begin, edit.OldText.Length, edit.NewText);
+			Edit edit = Move(_redo, _undo);
+			if (edit != null)
+				Apply(edit.Begin, edit.OldText.Length, edit.NewText);
+		}
+
+		/// <summary>
+		/// Moves the latest edit from one history to the other; null when there is none.
+		/// </summary>
+		static Edit Move(List<Edit> from, List<Edit> to)
+		{
+			if (from.Count == 0)
+				return null;
+			Edit edit = from[from.Count - 1];
+			from.RemoveAt(from.Count - 1);
+			to.Add(edit);
+			return edit;
 		}
 
 		/// <summary>
