@@ -125,6 +125,8 @@ namespace ToDoBox.Tests
 		public void SelectionMovesThroughTheClipboard()
 		{
 			ToolStripItem paste = Get<ToolStripItem>(Form, "pasteTsmi");
+			Click(Form, "cutTsmi");
+			Assert.False(Form.ActiveDocument.IsDirty);
 			Clipboard.Clear();
 			Type("alpha beta");
 			Assert.False(paste.Enabled);

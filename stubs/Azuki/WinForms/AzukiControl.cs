@@ -86,9 +86,9 @@ namespace Sgry.Azuki.WinForms
 		/// </summary>
 		protected override void OnTextChanged(EventArgs e)
 		{
-			if (!_showing && _document != null) {
-				string shown = Text;
-				string text = _document.Text;
+			string shown = Text;
+			string text = _document == null ? shown : _document.Text;
+			if (!_showing && shown != text) {
 				int begin = 0;
 				while (begin < shown.Length && begin < text.Length && shown[begin] == text[begin])
 					begin++;
