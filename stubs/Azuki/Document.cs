@@ -63,18 +63,22 @@ namespace Sgry.Azuki
 			Apply(begin, end - begin, text);
 		}
 
-		public void Undo()
+		/// <summary>
+		/// Undoes the latest edit; returns where the text that came back ends, -1 when there is none.
+		/// </summary>
+		public int Undo()
 		{
 			Edit edit = Move(_undo, _redo);
-			if (edit != null)
-				Apply(edit.Begin, edit.NewText.Length, edit.OldText);
+			return edit == null ? -1 : Apply(edit.Begin, edit.NewText.Length, edit.OldText);
 		}
 
-		public void Redo()
+		/// <summary>
+		/// Redoes the latest undone edit; returns where the redone text ends, -1 when there is none.
+		/// </summary>
+		public int Redo()
 		{
 			Edit edit = Move(_redo, _undo);
-			if (edit != null)
-				Apply(edit.Begin, edit.OldText.Length, edit.NewText);
+			return edit == null ? -1 : Apply(edit.Begin, edit.OldText.Length, edit.NewText);
 		}
 
 		/// <summary>
@@ -100,11 +104,12 @@ namespace Sgry.Azuki
 			IsDirty = false;
 		}
 
-		void Apply(int begin, int length, string text)
+		int Apply(int begin, int length, string text)
 		{
 			_text.Remove(begin, length);
 			_text.Insert(begin, text);
 			IsDirty = true;
+			return begin + text.Length;
 		}
 	}
 }

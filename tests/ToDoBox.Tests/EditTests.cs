@@ -119,6 +119,16 @@ namespace ToDoBox.Tests
 			Assert.Equal("first second", Editor.Text);
 			Assert.Equal("first second", Form.ActiveDocument.Text);
 			Assert.False(redo.Enabled);
+
+			// The caret ends up at the end of the redone or restored text.
+			Type("!");
+			Assert.Equal("first second!", Editor.Text);
+			Editor.Select(6, 0);
+			Type("Q");
+			Editor.Select(Editor.TextLength, 0);
+			Click(Form, "undoBtn");
+			Type("W");
+			Assert.Equal("first Wsecond!", Editor.Text);
 		}
 
 		[Fact]

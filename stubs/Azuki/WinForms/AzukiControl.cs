@@ -50,14 +50,16 @@ namespace Sgry.Azuki.WinForms
 
 		public new void Undo()
 		{
-			_document.Undo();
-			ShowDocument(SelectionStart);
+			int caret = _document.Undo();
+			if (caret >= 0)
+				ShowDocument(caret);
 		}
 
 		public void Redo()
 		{
-			_document.Redo();
-			ShowDocument(SelectionStart);
+			int caret = _document.Redo();
+			if (caret >= 0)
+				ShowDocument(caret);
 		}
 
 		public void SetSelection(int anchor, int caret)
