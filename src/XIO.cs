@@ -109,8 +109,8 @@ namespace ToDoBox
       {
         System.Collections.Generic.IEnumerable<XElement> ieOutput = element.Descendants(tag);
         // Descendants searches every depth, and the first match in document order wins. If the
-        // element has children but none named tag, First throws InvalidOperationException.
-        return ieOutput.First();
+        // element has children but none named tag, the result is null.
+        return ieOutput.FirstOrDefault();
       }
       return null;
     }
@@ -120,10 +120,10 @@ namespace ToDoBox
     /// <returns></returns>
     public System.Collections.Generic.IEnumerable<XElement> GetElementsListByTag(string tag)
     {
-      // Returns null unless exactly one element matches, so duplicate tags also give null.
+      // Returns null when no element matches.
       System.Collections.Generic.IEnumerable<XElement> output = RootElement.Descendants(tag);
-      //XMLの要素が１つならreturn
-      if (output.ToList<XElement>().Count == 1)
+      //XMLの要素が１つ以上ならreturn
+      if (output.ToList<XElement>().Count > 0)
         return output;
       return null;
     }

@@ -88,5 +88,14 @@ namespace ToDoBox.Tests
 			Assert.False(pref.UseTaskTray);
 			Assert.Equal(3, pref.ActivateHotKeyModifiers);
 		}
+
+		[Fact]
+		public void TagLookupsGiveEveryMatchAndNullForNone()
+		{
+			XIO xml = new XIO(System.Xml.Linq.XElement.Parse("<Settings><Note /><Note /></Settings>"));
+			Assert.Null(xml.GetElementByTag("SaveDirPath"));
+			Assert.Throws<Exception>(() => xml.ReplaceValueByTag("SaveDirPath", "x"));
+			Assert.Equal(2, xml.GetElementsListByTag("Note").Count());
+		}
 	}
 }
