@@ -273,13 +273,12 @@ namespace ToDoBox
 		/// </summary>
 		private static string AnalyzeEolCode(Document doc)
 		{
-			// Returns the first line break found, so "a\r\nb" gives "\r\n". A lone '\r' as the
-			// last char is not examined.
-			for (int i = 0; i < doc.Length - 1; i++)
+			// Returns the first line break found, so "a\r\nb" gives "\r\n".
+			for (int i = 0; i < doc.Length; i++)
 			{
 				if (doc[i] == '\r')
 				{
-					if (doc[i + 1] == '\n') return "\r\n";
+					if (i + 1 < doc.Length && doc[i + 1] == '\n') return "\r\n";
 					else return "\r";
 				}
 				else if (doc[i] == '\n') return "\n";

@@ -27,6 +27,12 @@ namespace ToDoBox
                 pref.UseTaskTray = dummyflag;
             else
                 pref.UseTaskTray = false;
+            int modifiers;
+            // A missing or non-numeric value falls back to the default Control+Alt.
+            if (int.TryParse(Util.GetValueByTag(xml, "ActivateHotKeyModifiers"), out modifiers))
+                pref.ActivateHotKeyModifiers = modifiers;
+            else
+                pref.ActivateHotKeyModifiers = (int)PrefBean.KeyModifiers.Control | (int)PrefBean.KeyModifiers.Alt;
 
             return pref;
         }
@@ -38,7 +44,8 @@ namespace ToDoBox
         }
 
         /// <summary>
-        /// The default save folder is the app trunk directory and the task tray is off.
+        /// The default save folder is the app trunk directory, the task tray is off and the hotkey
+        /// modifiers are Control+Alt.
         /// </summary>
         private static XElement SaveDefaultPreferences()
         {
@@ -46,6 +53,7 @@ namespace ToDoBox
 
             pref.SaveDirPath = Util.GetAppTrunktDir();
             pref.UseTaskTray = false;
+            pref.ActivateHotKeyModifiers = (int)PrefBean.KeyModifiers.Control | (int)PrefBean.KeyModifiers.Alt;
 
             var xml = GetPrefXmlFromBean(pref);
             SavePreferencesXml(xml);
@@ -72,7 +80,8 @@ namespace ToDoBox
                             new XElement("DrawEolCode", true),
                             new XElement("DrawFullWidthSpace", true),
                             new XElement("SaveDirPath", bean.SaveDirPath),
-                            new XElement("UseTaskTray", bean.UseTaskTray))),
+                            new XElement("UseTaskTray", bean.UseTaskTray),
+                            new XElement("ActivateHotKeyModifiers", bean.ActivateHotKeyModifiers))),
                         (new XElement("Note")));
             return xml;
         }

@@ -90,6 +90,17 @@ namespace ToDoBox.Tests
 		}
 
 		[Fact]
+		public void TheOlderPrefClassKeepsTheHotkeyModifiers()
+		{
+			File.Delete(PrefFile);
+			Assert.Equal(3, PrefControler.LoadPreferences().ActivateHotKeyModifiers);
+			Assert.Equal(3, PrefController.LoadPreferences().ActivateHotKeyModifiers);
+			PrefControler.SavePreferences(new PrefBean { SaveDirPath = Home, ActivateHotKeyModifiers = 5 });
+			Assert.Equal(5, PrefControler.LoadPreferences().ActivateHotKeyModifiers);
+			Assert.Equal(5, PrefController.LoadPreferences().ActivateHotKeyModifiers);
+		}
+
+		[Fact]
 		public void TagLookupsGiveEveryMatchAndNullForNone()
 		{
 			XIO xml = new XIO(System.Xml.Linq.XElement.Parse("<Settings><Note /><Note /></Settings>"));
