@@ -373,14 +373,14 @@ namespace ToDoBox {
 		/// ドキュメントを取得、設定する
 		/// </summary>
 		public Document ActiveDocument {
-			get { return _DAD_ActiveDocument; }
+			get { return _activeDocument; }
 			set {
 				// Assigning the same document again returns early without rebinding the control or
 				// refreshing the UI.
-				if (_DAD_ActiveDocument == value)
+				if (_activeDocument == value)
 					return;
 
-				_DAD_ActiveDocument = value;
+				_activeDocument = value;
 				this.azukiControl.Document = value;
 				this.azukiControl.ScrollToCaret();
 				this.azukiControl.UpdateCaretGraphic();
@@ -388,7 +388,7 @@ namespace ToDoBox {
 				UpdateUI();
 			}
 		}
-		private Document _DAD_ActiveDocument;
+		private Document _activeDocument;
 
 		/// <summary>
 		/// UIを更新する
