@@ -51,7 +51,7 @@ namespace ToDoBox
         {
             var pref = new PrefBean();
 
-            pref.SaveDirPath = Util.GetAppTrunktDir();
+            pref.SaveDirPath = Util.GetAppTrunkDir();
             pref.UseTaskTray = false;
             pref.ActivateHotKeyModifiers = (int)PrefBean.KeyModifiers.Control | (int)PrefBean.KeyModifiers.Alt;
 

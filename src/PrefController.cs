@@ -64,7 +64,7 @@ namespace ToDoBox
       PrefBean pref = new PrefBean();
       // The default save folder is created on disk here. The fallback in PutIntoBean only computes
       // the path.
-      pref.SaveDirPath = Util.GetDirPathWithCreate(Util.GetAppTrunktDir);
+      pref.SaveDirPath = Util.GetDirPathWithCreate(Util.GetAppTrunkDir);
       pref.UseTaskTray = false;
       // Alt 0x0001 | Control 0x0002 gives 3, which is stored as the text "3".
       pref.ActivateHotKeyModifiers = (int)PrefBean.KeyModifiers.Control | (int)PrefBean.KeyModifiers.Alt;
@@ -131,7 +131,7 @@ namespace ToDoBox
       if (pref.SaveDirPath.Length == 0)
       {
         // An empty or missing path falls back to the Trunk folder.
-        pref.SaveDirPath = Util.GetAppTrunktDir();
+        pref.SaveDirPath = Util.GetAppTrunkDir();
       }
 #endregion
 #region 通知領域に追加

@@ -317,7 +317,7 @@ namespace ToDoBox {
         private void defaultDirBtn_Click( object sender, EventArgs e ) {
             // The text box is read-only, so this button and the browse dialog are the only ways to
             // change the path.
-            saveDirTextBox.Text = Util.GetAppTrunktDir();
+            saveDirTextBox.Text = Util.GetAppTrunkDir();
             }
 
         /// <summary>

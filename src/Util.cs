@@ -36,7 +36,7 @@ namespace ToDoBox
     /// 本アプリケーションの文章データを保存するフォルダパスを返します。
     /// </summary>
     /// <returns>文章データを保存するフォルダパス</returns>
-    public static string GetAppTrunktDir()
+    public static string GetAppTrunkDir()
     {
       return GetAppDefaultDir() + @"\Trunk";
     }

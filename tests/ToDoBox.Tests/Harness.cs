@@ -35,7 +35,7 @@ namespace ToDoBox.Tests
 
 		protected string Trunk
 		{
-			get { return Util.GetAppTrunktDir(); }
+			get { return Util.GetAppTrunkDir(); }
 		}
 
 		protected string PrefFile

@@ -34,10 +34,10 @@ namespace ToDoBox.Tests
 				tree.SelectedNode = tree.Nodes[0].Nodes[0];
 				browser.DialogResult = DialogResult.OK;
 			}));
-			Assert.Equal(Util.GetAppTrunktDir(), shown);
+			Assert.Equal(Util.GetAppTrunkDir(), shown);
 			Assert.Equal(6, rows);
 			Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), browsed);
-			Assert.Equal(Util.GetAppTrunktDir(), defaulted);
+			Assert.Equal(Util.GetAppTrunkDir(), defaulted);
 			Assert.Equal(before, File.ReadAllText(PrefFile));
 			Assert.False(Get<PrefBean>(Form, "_pref").UseTaskTray);
 
@@ -84,7 +84,7 @@ namespace ToDoBox.Tests
 			Directory.CreateDirectory(Util.GetAppSettingDir());
 			File.WriteAllText(PrefFile, "<Settings><Environment>" + settings + "</Environment></Settings>");
 			PrefBean pref = PrefController.LoadPreferences();
-			Assert.Equal(Util.GetAppTrunktDir(), pref.SaveDirPath);
+			Assert.Equal(Util.GetAppTrunkDir(), pref.SaveDirPath);
 			Assert.False(pref.UseTaskTray);
 			Assert.Equal(3, pref.ActivateHotKeyModifiers);
 		}

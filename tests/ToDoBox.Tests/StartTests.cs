@@ -15,7 +15,7 @@ namespace ToDoBox.Tests
 			Assert.False(Form.ActiveDocument.IsDirty);
 			Assert.Equal(DayFile(DateTime.Today), Path.GetFileName(Form.ActiveDocument.FilePath.Replace('\\', '/')));
 			XElement pref = XElement.Load(PrefFile);
-			Assert.Equal(Util.GetAppTrunktDir(), (string)pref.Element("Environment").Element("TextDrawing").Element("SaveDirPath"));
+			Assert.Equal(Util.GetAppTrunkDir(), (string)pref.Element("Environment").Element("TextDrawing").Element("SaveDirPath"));
 			Assert.Equal("false", (string)pref.Descendants("UseTaskTray").Single());
 			Assert.Equal("3", (string)pref.Descendants("ActivateHotKeyModifiers").Single());
 			Assert.True(Directory.Exists(Trunk));
