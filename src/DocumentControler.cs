@@ -64,7 +64,7 @@ namespace ToDoBox
 		{
 			StreamReader sr = null;
 			char[] buffer = null;
-			int byteLength;
+			int charCount;
 
 			// A null encoding means "detect". The detected BOM flag then replaces the one passed
 			// in.
@@ -100,9 +100,9 @@ namespace ToDoBox
 				// ストリームの終端に達するまで buffer ずつ読み込んでゆく
 				while (!sr.EndOfStream)
 				{
-					byteLength = sr.Read(buffer, 0, buffer.Length);
+					charCount = sr.Read(buffer, 0, buffer.Length);
 					// Each chunk is appended at the current end of the document.
-					doc.Replace(new string(buffer, 0, byteLength), doc.Length, doc.Length);
+					doc.Replace(new string(buffer, 0, charCount), doc.Length, doc.Length);
 				}
 			}
 

@@ -21,10 +21,10 @@ namespace ToDoBox
             if (xml == null) xml = SaveDefaultPreferences();
 
             pref.SaveDirPath = Util.GetValueByTag(xml, "SaveDirPath");
-            bool dummyflag;
+            bool useTaskTray;
             // A missing or non-boolean UseTaskTray value falls back to false rather than failing.
-            if (bool.TryParse(Util.GetValueByTag(xml, "UseTaskTray"), out dummyflag))
-                pref.UseTaskTray = dummyflag;
+            if (bool.TryParse(Util.GetValueByTag(xml, "UseTaskTray"), out useTaskTray))
+                pref.UseTaskTray = useTaskTray;
             else
                 pref.UseTaskTray = false;
             int modifiers;
