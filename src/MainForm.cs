@@ -459,8 +459,7 @@ namespace ToDoBox {
 		/// </summary>
 		/// <returns></returns>
 		private string GetToDoFileName() {
-			string f = "";
-			f += string.Format("ToDo_{0}{1:00}{2:00}.txt",
+			string f = string.Format("ToDo_{0}{1:00}{2:00}.txt",
 								   _cal.GetYear(_date),
 								   _cal.GetMonth(_date),
 								   _cal.GetDayOfMonth(_date));

@@ -30,7 +30,7 @@ namespace ToDoBox
     /// <returns></returns>
     public bool HasRoot()
     {
-      return RootElement == null ? false : true;
+      return RootElement != null;
     }
     /// <summary>
     /// XMLファイルを読み込む 指定したファイルが無ければRootElementはnullを返す
